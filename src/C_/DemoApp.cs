@@ -35,7 +35,7 @@ namespace OnLineService
 
             userinfo = new User();
             userinfo.UserName = userName;
-            userinfo.UserPsw = userPsw;
+            userinfo.UserPsw = null;
             onlineUsers.SetAttribute(userName, userinfo);
 
             return true;
