@@ -1,4 +1,4 @@
-#:project ../src/C_/OnLineService.csproj
+#:project ../src/OnLineService/OnLineService.csproj
 // Does the FluorineFx server's part: runs DemoApp for the clients that standard input names.
 using FluorineFx.Messaging.Api;
 using OnLineService;
