@@ -15,9 +15,7 @@ namespace OnLineService
             ISharedObject onlineUsers;
             User userinfo = null;
 
-            bool istrue = userPsw == "000";
-
-            if(!istrue) 
+            if (userPsw != "000")
             {
                 return false;
             }
@@ -25,9 +23,8 @@ namespace OnLineService
             connection.Client.SetAttribute("userName", userName);
             //在线用户
             onlineUsers = GetSharedObject(connection.Scope, "OnLineUsers");
-            bool sharedObjectExists = onlineUsers != null;
 
-            if (!sharedObjectExists)
+            if (onlineUsers == null)
             {
                 CreateSharedObject(connection.Scope, "OnLineUsers", false);
                 onlineUsers = GetSharedObject(connection.Scope, "OnLineUsers");
